@@ -156,13 +156,13 @@ namespace GALREVAN.OPACMVC
             if (!string.IsNullOrEmpty(filenetRecord.Language))
                 content = content + "Ngôn ngữ: " + filenetRecord.Language + " \n";
             if (filenetRecord.AllCategoryNames != null && filenetRecord.AllCategoryNames.Any())
-                content = content + "Bộ sưu tập: " + string.Join("; ", filenetRecord.AllCategoryNames);
+                content = content + "Bộ sưu tập: " + string.Join("; ", filenetRecord.AllCategoryNames) + " \n";
             if (!string.IsNullOrEmpty(filenetRecord.ShortDescription))
                 content = content + "Tóm tắt: " + filenetRecord.ShortDescription + " \n";
             if (!string.IsNullOrEmpty(filenetRecord.KeyWord))
                 content = content + "Từ Khóa: " + filenetRecord.KeyWord + " \n";
             if (!string.IsNullOrEmpty(filenetRecord.Variant))
-                content = content + "ĐKCB:" + filenetRecord.Variant;
+                content = content + "ĐKCB:" + filenetRecord.Variant + " \n";
             content = content + "Trạng thái số hóa: " + (filenetRecord.IsDigitized.HasValue == false || filenetRecord.IsDigitized.Value == false ? "Chưa số hóa" : "Đã số hóa");
 
             return content;
