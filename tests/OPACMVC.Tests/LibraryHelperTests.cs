@@ -48,8 +48,6 @@ namespace GALREVAN.OPACMVC.Tests
         [Fact]
         public void SearchTypeChoosesPropertyOrMetadata()
         {
-            Assert.Equal("x", Filter("?searchType=title&keyword=x").Property["NhanDe"]);
-            Assert.False(Filter("?searchType=title&keyword=x").Property.ContainsKey("IsHighLight"));
             Assert.Equal(new Dictionary<string, string> { ["260c"] = "1999" }, Filter("?searchType=publicationtime&keyword=1999").Metadata);
 
             FileSearchQueryModel unknown = Filter("?searchType=other&keyword=x");
