@@ -32,9 +32,6 @@ namespace GALREVAN.OPACMVC
             {
                 // xử lí tiêu đề
                 case "title":
-                    // Dictionary.Add throws on a duplicate key, so a form that also sends the
-                    // matching advanced field (e.g. searchType=title plus nhande) raises
-                    // ArgumentException further down.
                     properties.Add("NhanDe", keyword);
                     break;
                 //xử lí từ khóa 
@@ -75,6 +72,7 @@ namespace GALREVAN.OPACMVC
 
 
             #region filter chức năng
+            // An advanced field replaces the keyword box's value for the same property.
             // nhóm thuộc tính tài liệu
             string[] groupNames = new string[] { "TacGia", "KhoTaiLieu", "NhaXuatBan", "ArchiveTypeName" };
             // Always added, so the search returns facets for these four groups even when no filter
@@ -84,7 +82,7 @@ namespace GALREVAN.OPACMVC
             var titleFilter = query["nhande"].ToString();
             if (!string.IsNullOrEmpty(titleFilter))
             {
-                properties.Add("NhanDe", titleFilter);
+                properties["NhanDe"] = titleFilter;
                 // Highlighting is asked for only by the advanced title field, not by the keyword
                 // box.
                 properties.Add("IsHighLight", "true");
@@ -99,19 +97,19 @@ namespace GALREVAN.OPACMVC
             var symboFilter = query["kihieuphanloai"].ToString();
             if (!string.IsNullOrEmpty(symboFilter))
             {
-                properties.Add("PhanLoai", symboFilter);
+                properties["PhanLoai"] = symboFilter;
             }
             // tìm kiếm tác giả
             var authorFilter = query["tacgia"].ToString();
             if (!string.IsNullOrEmpty(authorFilter))
             {
-                properties.Add("TacGia", authorFilter);
+                properties["TacGia"] = authorFilter;
             }
             // tìm kiếm đăng kí cá biệt
             var variantFilter = query["dangkycabiet"].ToString();
             if (!string.IsNullOrEmpty(variantFilter))
             {
-                properties.Add("DangKyCaBiet", variantFilter);
+                properties["DangKyCaBiet"] = variantFilter;
             }
             // tìm kiếm kho tài liệu
             var codeFilter = query["khotailieu"].ToString();
@@ -123,7 +121,7 @@ namespace GALREVAN.OPACMVC
             var keyWordFilter = query["tukhoa"].ToString();
             if (!string.IsNullOrEmpty(keyWordFilter))
             {
-                properties.Add("TuKhoa", keyWordFilter);
+                properties["TuKhoa"] = keyWordFilter;
             }
             // tìm kiếm theo trạng thái số hóa
             var is_DigitalFilter = query["trangthaisohoa"].ToString();
@@ -141,19 +139,19 @@ namespace GALREVAN.OPACMVC
             var publicationYearFilter = query["namxuatban"].ToString();
             if (!string.IsNullOrEmpty(publicationYearFilter))
             {
-                properties.Add("NamXuatBan", publicationYearFilter);
+                properties["NamXuatBan"] = publicationYearFilter;
             }
             // tìm kiếm nhà xuất bản
             var publishriFilter = query["nhaxuatban"].ToString();
             if (!string.IsNullOrEmpty(publishriFilter))
             {
-                properties.Add("NhaXuatBan", publishriFilter);
+                properties["NhaXuatBan"] = publishriFilter;
             }
             // tìm kiếm theo mfn
             var mfnFilter = query["mfn"].ToString();
             if (!string.IsNullOrEmpty(mfnFilter))
             {
-                properties.Add("Code", mfnFilter);
+                properties["Code"] = mfnFilter;
             }
             // tìm kiếm thời gian tài liệu
             var fromDateFilter = query["tungay"].ToString();

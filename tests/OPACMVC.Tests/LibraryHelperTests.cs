@@ -54,7 +54,8 @@ namespace GALREVAN.OPACMVC.Tests
             Assert.Equal(new[] { "GroupNames" }, unknown.Property.Keys);
             Assert.Empty(unknown.Metadata);
 
-            Assert.Throws<ArgumentException>(() => Filter($"?searchType=title&keyword=x&{LibraryQueryParam.LabelFilter}=y"));
+            Assert.Equal("y", Filter($"?searchType=title&keyword=x&{LibraryQueryParam.LabelFilter}=y").Property["NhanDe"]);
+            Assert.Equal("y", Filter($"?searchType=author&keyword=x&{LibraryQueryParam.AuthorFilter}=y").Property["TacGia"]);
         }
 
         [Fact]
