@@ -94,10 +94,10 @@ namespace GALREVAN.OPACMVC
                 properties.Add("ArchiveTypeId", documentTypeFilter);
             }
             // tìm kiếm kí hiệu phân loại
-            var symboFilter = query["kihieuphanloai"].ToString();
-            if (!string.IsNullOrEmpty(symboFilter))
+            var symbolFilter = query["kihieuphanloai"].ToString();
+            if (!string.IsNullOrEmpty(symbolFilter))
             {
-                properties["PhanLoai"] = symboFilter;
+                properties["PhanLoai"] = symbolFilter;
             }
             // tìm kiếm tác giả
             var authorFilter = query["tacgia"].ToString();
@@ -112,10 +112,10 @@ namespace GALREVAN.OPACMVC
                 properties["DangKyCaBiet"] = variantFilter;
             }
             // tìm kiếm kho tài liệu
-            var codeFilter = query["khotailieu"].ToString();
-            if (!string.IsNullOrEmpty(codeFilter))
+            var archiveFilter = query["khotailieu"].ToString();
+            if (!string.IsNullOrEmpty(archiveFilter))
             {
-                properties.Add("KhoTaiLieu", codeFilter);
+                properties.Add("KhoTaiLieu", archiveFilter);
             }
             // tìm kiếm tu khóa
             var keyWordFilter = query["tukhoa"].ToString();
@@ -124,10 +124,10 @@ namespace GALREVAN.OPACMVC
                 properties["TuKhoa"] = keyWordFilter;
             }
             // tìm kiếm theo trạng thái số hóa
-            var is_DigitalFilter = query["trangthaisohoa"].ToString();
-            if (!string.IsNullOrEmpty(is_DigitalFilter))
+            var digitizedFilter = query["trangthaisohoa"].ToString();
+            if (!string.IsNullOrEmpty(digitizedFilter))
             {
-                properties.Add("Is_Digitized", is_DigitalFilter);
+                properties.Add("Is_Digitized", digitizedFilter);
             }
             // tìm kiếm theo bộ sưu tập
             var categoryFilter = query["bosuutap"].ToString();
@@ -142,10 +142,10 @@ namespace GALREVAN.OPACMVC
                 properties["NamXuatBan"] = publicationYearFilter;
             }
             // tìm kiếm nhà xuất bản
-            var publishriFilter = query["nhaxuatban"].ToString();
-            if (!string.IsNullOrEmpty(publishriFilter))
+            var publisherFilter = query["nhaxuatban"].ToString();
+            if (!string.IsNullOrEmpty(publisherFilter))
             {
-                properties["NhaXuatBan"] = publishriFilter;
+                properties["NhaXuatBan"] = publisherFilter;
             }
             // tìm kiếm theo mfn
             var mfnFilter = query["mfn"].ToString();
@@ -178,10 +178,10 @@ namespace GALREVAN.OPACMVC
             {
                 properties.Add("StartDangKyCaBiet", startDKCBFilter);
             }
-            var endDKCBfilter = query["dendkcb"].ToString();
-            if (!string.IsNullOrEmpty(endDKCBfilter))
+            var endDKCBFilter = query["dendkcb"].ToString();
+            if (!string.IsNullOrEmpty(endDKCBFilter))
             {
-                properties.Add("EndDangKyCaBiet", endDKCBfilter);
+                properties.Add("EndDangKyCaBiet", endDKCBFilter);
             }
 
             // Replaces any Property or Metadata already on the model rather than merging with it.
