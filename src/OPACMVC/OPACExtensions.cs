@@ -57,7 +57,7 @@ namespace GALREVAN.OPACMVC
                         {
                             // The collection value is inserted as given, without the ConvertToUrl
                             // step used for the code.
-                            prefixUrl = prefixUrl + $"{collections}" + "/" + $"{Framework.Common.Utils.ConvertToUrl(mfnValue.ToString())}";
+                            prefixUrl = prefixUrl + $"{collections}" + "/" + $"{Utils.ConvertToUrl(mfnValue.ToString())}";
                         }
 
                     }
@@ -68,7 +68,7 @@ namespace GALREVAN.OPACMVC
                     // ta chỉ trả về url là id của bộ sưu tập
                     if (mfnValue != null)
                     {
-                        prefixUrl = prefixUrl + Framework.Common.Utils.ConvertToUrl(mfnValue.ToString());
+                        prefixUrl = prefixUrl + Utils.ConvertToUrl(mfnValue.ToString());
                     }
                     break;
             }
@@ -85,44 +85,41 @@ namespace GALREVAN.OPACMVC
         /// Same rules as BuildLibraryUrl, except that a record without a collection still gets
         /// /thu-vien/{code}.html.
         /// </summary>
-        public static string BuildRecordUrl(this LibraryFilenetRecordSearchDocument recordBaseViewModel, string nodeType)
+        public static string BuildRecordUrl(this LibraryFilenetRecordSearchDocument filenetRecord, string nodeType)
         {
             string prefixUrl = "/thu-vien/";
             // kiểm tra có trường mã không
-            if (recordBaseViewModel.Code == null)
+            if (filenetRecord.Code == null)
             {
                 return "#";
             }
-            object mfnValue = recordBaseViewModel.Code;
-
             // node type là tài liệu
             switch (nodeType)
             {
                 // mã tài liệu
                 case "filenet-record":
                     // kiểm tra có thuộc tính bộ sưu tập hay không
-                    if (recordBaseViewModel.MainCategory == null)
+                    if (filenetRecord.MainCategory == null)
                     {
                         // Only this branch is reached when there is no collection, so the
                         // collection step below is skipped.
-                        prefixUrl = prefixUrl + Utils.ConvertToUrl(mfnValue.ToString());
+                        prefixUrl = prefixUrl + Utils.ConvertToUrl(filenetRecord.Code);
                     }
                     // nếu như có mã bộ sưu tập ta sẽ trả về duy nhất 1 mã bộ sưu tập /
-                    object colelctions = recordBaseViewModel.MainCategory;
-                    if (colelctions != null && mfnValue != null)
+                    if (filenetRecord.MainCategory != null && filenetRecord.Code != null)
                     {
                         // Collection name is lowercased, trimmed, spaces turned into hyphens and
                         // Vietnamese accents removed, e.g. "Sách Quý" gives sach-quy.
-                        prefixUrl = prefixUrl + $"{Utils.RemoveVietnameseSign(colelctions.ToString().ToLower().Trim().Replace(' ', '-'))}" + "/" + $"{Utils.ConvertToUrl(mfnValue.ToString())}";
+                        prefixUrl = prefixUrl + $"{Utils.RemoveVietnameseSign(filenetRecord.MainCategory.ToLower().Trim().Replace(' ', '-'))}" + "/" + $"{Utils.ConvertToUrl(filenetRecord.Code)}";
 
                     }
                     break;
                 // bộ sưu tập
                 case "filenet-record-collection":
                     // ta chỉ trả về url là id của bộ sưu tập
-                    if (mfnValue != null)
+                    if (filenetRecord.Code != null)
                     {
-                        prefixUrl = prefixUrl + Utils.ConvertToUrl(mfnValue.ToString());
+                        prefixUrl = prefixUrl + Utils.ConvertToUrl(filenetRecord.Code);
                     }
                     break;
             }
