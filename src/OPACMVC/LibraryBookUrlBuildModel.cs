@@ -13,9 +13,5 @@ namespace GALREVAN.OPACMVC
         /// Mã tài liệu
         /// </summary>
         public string DocumentCode { get; set; }
-
-        public LibraryBookUrlBuildModel()
-        {
-        }
     }
 }

@@ -13,8 +13,5 @@ namespace GALREVAN.OPACMVC
         /// Url trả về cho tài liệu
         /// </summary>
         public string Url { get; set; }
-        public LibraryBookUrlBuildResponseModel()
-        {
-        }
     }
 }
